@@ -17,7 +17,7 @@ public static class Program
 
     // What a level scene starts with hidden; the rest is shown
     static readonly string[] hiddenInLevel = { "levelFinish", "noTrophy", "bronzeTrophy", "silverTrophy", "goldTrophy",
-        "bronzeRecord", "silverRecord", "goldRecord", "progressionBlocker", "finishSound", "newRecordCallOut" };
+        "bronzeRecord", "silverRecord", "goldRecord", "progressionBlocker", "finishSound" };
 
     public sealed class Level
     {
