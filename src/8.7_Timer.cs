@@ -93,7 +93,7 @@ using UnityEngine.SocialPlatforms;
                             gdStorage.callOutTime();
                         }
 
-                    if (timeInMaze > bronzeTime)
+                    if (Math.Round(timeInMaze, 2) > bronzeTime)
                     {
                         noTrophy.SetActive(true);
                         progressionBlocker.SetActive(true);

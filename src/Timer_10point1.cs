@@ -101,7 +101,7 @@ public class Timer_10point1 : MonoBehaviour
                     gdStorage.callOutTime();
                 }
                 //CHECK TO SEE IF THE CURRENT TIME IS ENOUGH TO WARRANT A TROPHY OR NOT
-                if (timeInMaze > bronzeTime)
+                if (Math.Round(timeInMaze, 2) > bronzeTime)
                 {
                     noTrophy.SetActive(true);
                     //ADD PROGRESSION BLOCKER

@@ -110,7 +110,7 @@ public class Timer_10point4 : MonoBehaviour {
 					gdStorage.callOutTime();
 				}
 
-				if(timeInMaze > bronzeTime)
+				if(Math.Round(timeInMaze, 2) > bronzeTime)
 				{
 					noTrophy.SetActive(true);
 

@@ -108,7 +108,7 @@ public class Timer_1point1 : MonoBehaviour
                     gdStorage.callOutTime();
                 }
 
-                if (timeInMaze > bronzeTime) //If the tiem you got is above the bronze time max then you don't get a trophy and are not allowed to pass on
+                if (Math.Round(timeInMaze, 2) > bronzeTime) //If the tiem you got is above the bronze time max then you don't get a trophy and are not allowed to pass on
                 {
                     noTrophy.SetActive(true);
                     progressionBlocker.SetActive(true); //Block the player from progressing

@@ -96,7 +96,7 @@ public class Timer_3point2 : MonoBehaviour {
 					gdStorage.callOutTime();
 				}
 
-				if (timeInMaze > bronzeTime)
+				if (Math.Round(timeInMaze, 2) > bronzeTime)
 				{
 					noTrophy.SetActive(true);
 					progressionBlocker.SetActive(true);

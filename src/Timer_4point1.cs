@@ -109,7 +109,7 @@ public class Timer_4point1 : MonoBehaviour
                     }
                 }
 
-                if (timeInMaze > bronzeTime)    //If the time is not a trophy...
+                if (Math.Round(timeInMaze, 2) > bronzeTime)    //If the time is not a trophy...
                 {
                     noTrophy.SetActive(true);   //Display the "no trophy earned" message.
                     progressionBlocker.SetActive(true); //Keep the next level blocked.

@@ -109,7 +109,7 @@ public class Timer_6point1 : MonoBehaviour {
                     gdStorage.callOutTime();
                 }
 
-                if (timeInMaze > bronzeTime)
+                if (Math.Round(timeInMaze, 2) > bronzeTime)
                 {
                     noTrophy.SetActive(true);
                     progressionBlocker.SetActive(true);

@@ -104,7 +104,7 @@ public class Timer_6point3 : MonoBehaviour {
                     gdStorage.callOutTime();
                 }
 
-                if (timeInMaze > bronzeTime)
+                if (Math.Round(timeInMaze, 2) > bronzeTime)
                 {
                     noTrophy.SetActive(true);
                     progressionBlocker.SetActive(true);

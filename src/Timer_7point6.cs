@@ -129,7 +129,7 @@ public class Timer_7point6 : MonoBehaviour
 
 
                 //Determine which trophy the player gets and show the appropriate trophy image 
-                if (timeInMaze > bronzeTime)
+                if (System.Math.Round(timeInMaze, 2) > bronzeTime)
                 {
                     //If player finishes the level but is not above bronze time requirement
                     //Show no trophy object as a prize for completion

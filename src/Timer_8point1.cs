@@ -138,7 +138,7 @@ public class Timer_8point1 : MonoBehaviour
 
                 // Check if the player earned a trophy or prize for completing the maze quickly.
 
-                if (timeInMaze > bronzeTime) // Below bronze cut-off time
+                if (Math.Round(timeInMaze, 2) > bronzeTime) // Below bronze cut-off time
                 {
                     noTrophy.SetActive(true); // Tell the player they don't get a trophy.
                     progressionBlocker.SetActive(true); // Block the player's progress.

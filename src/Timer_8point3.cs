@@ -115,7 +115,7 @@ public class Timer_8point3 : MonoBehaviour {
                     }
                 } // end time check
 
-                if (timeInMaze > (float)bronzeTime)
+                if (System.Math.Round((double)timeInMaze, 2) > (float)bronzeTime)
                 {
 
                     noTrophy.SetActive(true);

@@ -116,7 +116,7 @@ public class Timer_8point5 : MonoBehaviour {
                     }
                 } // end time check
 
-                if (timeInMaze > (float)bronzeTime)
+                if (System.Math.Round((double)timeInMaze, 2) > (float)bronzeTime)
                 {
 
                     noTrophy.SetActive(true);

@@ -93,7 +93,7 @@ public class Timer_9point3 : MonoBehaviour
               gdStorage.level9Point3BestTime = timeInMaze;
               gdStorage.callOutTime();
             }
-            if (timeInMaze > bronzeTime)
+            if (System.Math.Round(timeInMaze, 2) > bronzeTime)
             {
                 noTrophy.SetActive(true);
                 progressionBlocker.SetActive(true);

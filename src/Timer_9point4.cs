@@ -101,7 +101,7 @@ public class Timer_9point4 : MonoBehaviour
 
                 //Determine trophy earned from time
                 //If no trophies earned
-                if(timeInMaze > bronzeTime)
+                if(Math.Round(timeInMaze, 2) > bronzeTime)
                 {
                     //no trophy
                     noTrophy.SetActive(true);

@@ -100,7 +100,7 @@ public class Timer_9point6 : MonoBehaviour
 
                 //Determine trophy earned from time
                 //If no trophies earned
-                if(timeInMaze > bronzeTime)
+                if(Math.Round(timeInMaze, 2) > bronzeTime)
                 {
                     //no trophy
                     noTrophy.SetActive(true);

@@ -94,7 +94,7 @@ public class Timer_9point7 : MonoBehaviour
                     gdStorage.callOutTime();
                 }
                 /* Acquire the trophies */
-                if (timeInMaze > bronzeTime) 
+                if (System.Math.Round(timeInMaze, 2) > bronzeTime) 
                 {
                     noTrophy.SetActive(true);
                     progressionBlocker.SetActive(true);

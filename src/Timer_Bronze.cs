@@ -93,7 +93,7 @@ public class Timer_Bronze : MonoBehaviour
                     gdStorage.callOutTime();
                 }
                 /* Acquire the trophies */
-                if (timeInMaze > bronzeTime) 
+                if (System.Math.Round(timeInMaze, 2) > bronzeTime) 
                 {
                     noTrophy.SetActive(true);
                     notBlocked = false;

@@ -84,7 +84,7 @@ public class Timer_Gold : MonoBehaviour
                     gdStorage.callOutTime();
                 }
                 // determines which trophy the level has received, if any, and executes accordingly and makes sure the player doesn't get multiple trophies that are all the same
-                if (timeInMaze > bronzeTime) {
+                if (System.Math.Round(timeInMaze, 2) > bronzeTime) {
                     noTrophy.SetActive(true);
                     notBlocked = false;
                     if (gdStorage.levelGoldBestTrophy == "Bronze") {

@@ -84,7 +84,7 @@ public class Timer_Silver : MonoBehaviour
                     gdStorage.callOutTime();
                 }
                 // determines which trophy the level has received, if any, and executes accordingly
-                if (timeInMaze > bronzeTime) {
+                if (System.Math.Round(timeInMaze, 2) > bronzeTime) {
                     noTrophy.SetActive(true);
                     notBlocked = false;
                     if (gdStorage.levelSilverBestTrophy == "Bronze") {

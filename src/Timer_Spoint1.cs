@@ -85,7 +85,7 @@ public class Timer_Spoint1 : MonoBehaviour
                     gdStorage.callOutTime();
                 }
                 // determines which trophy the level has received, if any, and executes accordingly
-                if (timeInMaze > bronzeTime) {
+                if (System.Math.Round(timeInMaze, 2) > bronzeTime) {
                     noTrophy.SetActive(true);
                     progressionBlocker.SetActive(true);
                     notBlocked = false;
