@@ -116,7 +116,7 @@ public class Timer_8point4 : MonoBehaviour {
                     }
                 } // end time check
 
-                if (System.Math.Round((double)timeInMaze, 2) > (float)bronzeTime)
+                if (System.Math.Round(timeInMaze, 2) > bronzeTime)
                 {
                     noTrophy.SetActive(true);
                     progressionBlocker.SetActive(true);
@@ -139,7 +139,7 @@ public class Timer_8point4 : MonoBehaviour {
                     
                 }
 
-                else if (System.Math.Round((double)timeInMaze, 2) <= (float)bronzeTime && System.Math.Round((double)timeInMaze, 2) > (float)silverTime)
+                else if (System.Math.Round(timeInMaze, 2) <= bronzeTime && System.Math.Round(timeInMaze, 2) > silverTime)
                 {
                     bronzeTrophy.SetActive(true);
 
@@ -169,7 +169,7 @@ public class Timer_8point4 : MonoBehaviour {
                     
                 }
 
-                else if (System.Math.Round((double)timeInMaze, 2) <= (float)silverTime && System.Math.Round((double)timeInMaze, 2) > (float)goldTime)
+                else if (System.Math.Round(timeInMaze, 2) <= silverTime && System.Math.Round(timeInMaze, 2) > goldTime)
                 {
                     silverTrophy.SetActive(true);
 
@@ -202,7 +202,7 @@ public class Timer_8point4 : MonoBehaviour {
                     
                 }
 
-                else if (System.Math.Round((double)timeInMaze, 2) <= (float)goldTime)
+                else if (System.Math.Round(timeInMaze, 2) <= goldTime)
                 {
 
                     goldTrophy.SetActive(true);

@@ -116,7 +116,7 @@ public class Timer_8point5 : MonoBehaviour {
                     }
                 } // end time check
 
-                if (System.Math.Round((double)timeInMaze, 2) > (float)bronzeTime)
+                if (System.Math.Round(timeInMaze, 2) > bronzeTime)
                 {
 
                     noTrophy.SetActive(true);
@@ -140,7 +140,7 @@ public class Timer_8point5 : MonoBehaviour {
                     
                 }
 
-                else if (System.Math.Round((double)timeInMaze, 2) <= (float)bronzeTime && System.Math.Round((double)timeInMaze, 2) > (float)silverTime)
+                else if (System.Math.Round(timeInMaze, 2) <= bronzeTime && System.Math.Round(timeInMaze, 2) > silverTime)
                 {
                     bronzeTrophy.SetActive(true);
 
@@ -170,7 +170,7 @@ public class Timer_8point5 : MonoBehaviour {
                     
                 }
 
-                else if (System.Math.Round((double)timeInMaze, 2) <= (float)silverTime && System.Math.Round((double)timeInMaze, 2) > (float)goldTime)
+                else if (System.Math.Round(timeInMaze, 2) <= silverTime && System.Math.Round(timeInMaze, 2) > goldTime)
                 {
                     silverTrophy.SetActive(true);
 
@@ -203,7 +203,7 @@ public class Timer_8point5 : MonoBehaviour {
                     
                 }
 
-                else if (System.Math.Round((double)timeInMaze, 2) <= (float)goldTime)
+                else if (System.Math.Round(timeInMaze, 2) <= goldTime)
                 {
 
                     goldTrophy.SetActive(true);
